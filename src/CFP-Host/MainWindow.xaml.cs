@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using CFP.MSA;
 using System.Windows.Forms;
-using Registers = CFP.MSA.Ennumerations.Registers;
 using BITS = CFP.MSA.Ennumerations.BITS;
 
 namespace CFP

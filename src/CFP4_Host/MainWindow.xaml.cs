@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Controls;
 using CFP.MSA;
-using CFP.VTool;
 
 namespace CFP
 {

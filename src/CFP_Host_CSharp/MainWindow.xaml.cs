@@ -16,9 +16,6 @@ namespace CFP
     public partial class MainWindow : Window
     {
         CFP.MSA.MSAManager msaManager;
-        public static System.IO.StreamWriter sw;
-        private Byte GLB_ALRM;
-        Int32 tempchi;
 
         public void DoEvents()
         {
@@ -34,10 +31,6 @@ namespace CFP
             ), frame);
             Dispatcher.PushFrame(frame);
         }
-        public bool softwareRunning;
-        public bool threadIsSleep;
-
-        public List<bool> running = new List<bool>();
         public void WaitExecution()
         {
             if (running.Count > 0)
@@ -64,7 +57,6 @@ namespace CFP
             }
         }
 
-        private bool initialized = false;
 		private void btn_Initialize_Click(object sender, RoutedEventArgs e)
 		{
 			CFP.CFPWrapper.Ennumerations.FWInfo s = new CFP.CFPWrapper.Ennumerations.FWInfo();

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using CFP.MSA;
 using CFP.MSA.Ennumerations;
-using CFP.MSA.Interfaces;
-using CFP.MSA.Structures;
 
 namespace CFP
 {

@@ -10,12 +10,7 @@ using System.Data;
 using CFP.MSA;
 using CFP.MSA.Ennumerations;
 
-using ClosedXML.Excel;
-using NPOI.SS.UserModel;
-using NPOI.HSSF.UserModel;
 
-using ClassLibrarySimpleLogDriver;
-using Wavelength.Interop;
 
 
 namespace CFP

@@ -1,10 +1,8 @@
 using CFP.MSA;
+using Ennumerations = CFP.MSA.Ennumerations;
 using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Maintenance;
-using Microsoft.Phoenix;
-using CFP.STM;
 
 namespace CFP
 {

@@ -9,14 +9,10 @@ using CFP.MSA;
 using CFP.MSA.Ennumerations;
 using System.Windows.Threading;
 
-using CFP.AddIn;
 using System.IO.Ports;
 using System.ComponentModel;
-using CFP.ML4011;
 using WinForms=System.Windows.Forms;
 using System.Globalization;
-using LaserDriver;
-using GSCApplication;
 
 
 namespace CFP

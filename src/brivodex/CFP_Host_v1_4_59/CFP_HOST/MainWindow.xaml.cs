@@ -9,6 +9,7 @@ namespace CFP
     using System.Threading;
     using System.ComponentModel;
     using CFP.MSA;
+    using Ennumerations = CFP.MSA.Ennumerations;
     using System.IO;
 
     /// <summary>

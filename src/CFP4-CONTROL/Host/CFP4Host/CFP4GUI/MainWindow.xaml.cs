@@ -2,13 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using CFP.ApplicationFramework;
 using CFP.CFPConnection;
 using System.IO;
 using System.Windows.Threading;
 using CFP.MSA;
 using System.Windows.Media.Media3D;
-using CFP.CFPEvents;
 namespace CFP
 {
 	/// <summary>
@@ -18,13 +16,12 @@ namespace CFP
 	{
 		private bool isDetectHWdone = false;
 		private int deviceCount = 0;
-		private delegate void SetActionDelegate();                                        //Delegate referencing method with no parameters and no return value
+		private delegate void SetActionDelegate(object[] objects);                                        //Delegate referencing method with an object[] parameter and no return value
 		private SetActionDelegate SetActionChangeLedStatus;                               //Object to delegate method
 		private SetActionDelegate SetActionFlagAssertedLed;                                //Object to delegate method
 		private SetActionDelegate SetActionValMeasurement;                                //Object to delegate method
 		private SetActionDelegate SetActionThermalControl;                                //Object to delegate method
 
-		private MSAManager msaManager = new MSAManager();
 		private LB_ConnectionManager LBConnection = new LB_ConnectionManager();
 		int num = 0;
 		public static StreamWriter sw;
@@ -71,8 +68,6 @@ namespace CFP
 		//Thermal Control
 		int tempchi;
 
-		byte temp_VND_IO_port;
-		bool VND_IO_Refresh;
 		int[] BiasValue;
 
 		//show grid

@@ -1,0 +1,82 @@
+// Stand-in for the board vendor's USB wrapper (CFP.CFPWrapper): simulated MSA host boards, in-process.
+// Each board keeps its port latches, current-sense byte, vendor-IO mode, firmware info and the plugged
+// module's 16-bit MDIO register space; every value read is what was written or what that state gives.
+// The number of boards comes from the environment variable CFP_HOST_BOARDS (default 1).
+using System;
+using System.Collections.Generic;
+using CFP.CFPWrapper.Ennumerations;
+
+namespace CFP.CFPWrapper
+{
+    public class HostBoard
+    {
+        public const int PortCount = 9;
+        public const ushort ModuleState = 0xA016;
+
+        public static List<HostBoard> Boards = Attach();
+
+        public readonly byte[] Ports = new byte[PortCount];
+        public readonly ushort[] Registers = new ushort[0x10000];
+        public byte CurrentSense;
+        public byte VendorIOMode;
+        public FWInfo Firmware;
+
+        public HostBoard(ushort instance)
+        {
+            Firmware.DateAndTime = "simulated board " + instance;
+            Firmware.FWRev = 1;
+            Firmware.FWDeviceID = instance;
+        }
+
+        /// <summary>
+        /// The boards plugged in, as many as CFP_HOST_BOARDS says
+        /// </summary>
+        public static List<HostBoard> Attach()
+        {
+            int count;
+            if (!int.TryParse(Environment.GetEnvironmentVariable("CFP_HOST_BOARDS"), out count))
+                count = 1;
+            List<HostBoard> boards = new List<HostBoard>();
+            for (ushort i = 0; i < count; i++)
+                boards.Add(new HostBoard(i));
+            return boards;
+        }
+
+        public bool SetPort(int port, int value)
+        {
+            if (port < 0 || port >= PortCount)
+                return false;
+            Ports[port] = (byte)value;
+            return true;
+        }
+
+        public int GetPort(int port)
+        {
+            if (port < 0 || port >= PortCount)
+                return -1;
+            return Ports[port];
+        }
+
+        public int ReadMDIO(ushort deviceAddress, ushort register)
+        {
+            if (deviceAddress > 31)
+                return -1;
+            if (register == ModuleState)
+            {
+                // MSA module state: Reset while MOD_RSTn (port 4 bit 5) is low, Low-Power while MOD_LOPWR (bit 4) is high, else Ready
+                if ((Ports[4] & 0x20) == 0)
+                    return 0x0001;
+                return (Ports[4] & 0x10) != 0 ? 0x0004 : 0x0020;
+            }
+            return Registers[register];
+        }
+
+        public bool WriteMDIO(ushort deviceAddress, ushort register, ushort data)
+        {
+            if (deviceAddress > 31)
+                return false;
+            Registers[register] = data;
+            return true;
+        }
+    }
+}
