@@ -1135,7 +1135,7 @@ namespace CFP.MSA
             if (tempInt == -1) return false;
             else
             {
-                ModVcc = (UInt16)(tempInt);
+                ModVcc = (UInt16)(tempInt / 10);
                 return true;
             }
         }

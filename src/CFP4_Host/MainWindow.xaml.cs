@@ -400,14 +400,14 @@ namespace CFP
         private void ellipse9_Copy21_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A24F", MSA.Ennumerations.BITS.BIT2, ref ellipse15_1);
+            msaManager.EnableRegisterCheckbox("A24F", MSA.Ennumerations.BITS.BIT2, ref ellipse15_2);
             ResumeMonitor();
         }
 
         private void ellipse10_Copy21_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A24F", MSA.Ennumerations.BITS.BIT1, ref ellipse15_2);
+            msaManager.EnableRegisterCheckbox("A24F", MSA.Ennumerations.BITS.BIT1, ref ellipse15_1);
             ResumeMonitor();
         }
 

@@ -233,6 +233,18 @@ namespace CFP
             Current1 = msaManager.Current_Monitor();
             Current = (float)(Current1 * MaxCurrent / 255f);
             ValMeasurement(txt_Current, Current.ToString("N2") + " A");
+
+            System.Threading.Thread monitor = new System.Threading.Thread(() =>
+            {
+                while (softwareRunning)
+                {
+                    WaitExecution();
+                    UpdateMonitor();
+                    System.Threading.Thread.Sleep(50);
+                }
+            });
+            monitor.IsBackground = true;
+            monitor.Start();
         }
 
         #endregion

@@ -85,21 +85,21 @@ namespace CFP
         private void ellipse154_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A242", Ennumerations.BITS.BIT1, ref ellipse153);
+            msaManager.EnableRegisterCheckbox("A242", Ennumerations.BITS.BIT1, ref ellipse154);
             ResumeMonitor();
         }
 
         private void ellipse156_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A243", Ennumerations.BITS.BIT1, ref ellipse154);
+            msaManager.EnableRegisterCheckbox("A243", Ennumerations.BITS.BIT1, ref ellipse156);
             ResumeMonitor();
         }
 
         private void ellipse158_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A244", Ennumerations.BITS.BIT1, ref ellipse155);
+            msaManager.EnableRegisterCheckbox("A244", Ennumerations.BITS.BIT1, ref ellipse158);
             ResumeMonitor();
         }
 

@@ -356,7 +356,7 @@ namespace CFP
             try
             {
                 Int32 port = comboBox14.SelectedIndex;
-                Int32 value = Int32.Parse(textBox71.Text);
+                Int32 value = Int32.Parse(textBox71.Text, NumberStyles.HexNumber);
                 LBConnection.SetPort(port, value);
             }
             catch { };
@@ -428,11 +428,11 @@ namespace CFP
 
                     for (int address = 0; address < 640; address++)
                     {
-                        dgv_MemoryContent_LB.DataGridView[1, address].Value = LBConnection.EEPROM_Read1((UInt16)(address + 32768)).ToString("X2");
+                        dgv_MemoryContent_LB.DataGridView[1, address].Value = LBConnection.EEPROM_Read1((UInt16)(address + 32768 + (address < 384 ? 0 : 1664))).ToString("X2");
                     }
                     for (int address = 640; address < 1152; address++)
                     {
-                        dgv_MemoryContent_LB.DataGridView[1, address].Value = LBConnection.EEPROM_Read1((UInt16)(address + 32768)).ToString("X4");
+                        dgv_MemoryContent_LB.DataGridView[1, address].Value = LBConnection.EEPROM_Read1((UInt16)(address + 32768 + 1664 + 5888 + (address < 768 ? 0 : 384) + (address < 1024 ? 0 : 256))).ToString("X4");
                     }
                     Cursor = Cursors.Arrow;
                 }

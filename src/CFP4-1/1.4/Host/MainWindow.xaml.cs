@@ -442,7 +442,7 @@ namespace CFP
                 ID_VendorDateCode.Text = strValue;
                 strValue = "";
                 calculatedValue = 0;
-                for (byte i = 92; i < 95; i++)
+                for (byte i = 92; i < 94; i++)
                 {
                     strValue += Convert.ToChar(BaseID[i]);
                     calculatedValue += BaseID[i];

@@ -238,24 +238,24 @@ namespace CFP
             checkBoxTX_DIS_18.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT1);
             checkBoxTX_DIS_19.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT2);
             checkBoxTX_DIS_20.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT3);
-            checkBoxTX_DIS_32.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT15);
-            checkBoxTX_DIS_31.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT14);
-            checkBoxTX_DIS_30.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT13);
-            checkBoxTX_DIS_29.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT12);
-            checkBoxTX_DIS_28.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT11);
-            checkBoxTX_DIS_27.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT10);
-            checkBoxTX_DIS_26.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT9);
-            checkBoxTX_DIS_25.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT8);
-            checkBoxTX_DIS_24.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT7);
-            checkBoxTX_DIS_23.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT6);
-            checkBoxTX_DIS_22.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT5);
-            checkBoxTX_DIS_21.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT4);
+            checkBoxTX_DIS_21.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT15);
+            checkBoxTX_DIS_22.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT14);
+            checkBoxTX_DIS_23.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT13);
+            checkBoxTX_DIS_24.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT12);
+            checkBoxTX_DIS_25.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT11);
+            checkBoxTX_DIS_26.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT10);
+            checkBoxTX_DIS_27.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT9);
+            checkBoxTX_DIS_28.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT8);
+            checkBoxTX_DIS_29.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT7);
+            checkBoxTX_DIS_30.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT6);
+            checkBoxTX_DIS_31.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT5);
+            checkBoxTX_DIS_32.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT4);
 
             comboBox25.SelectedIndex = ( ( A014Controls & 0x0060 ) >> Ennumerations.BITS_SHIFT.BIT5 );
             comboBox27.SelectedIndex = ( ( A014Controls & 0x0080 ) >> Ennumerations.BITS_SHIFT.BIT7 ); 
             comboBox28.SelectedIndex = ( ( A014Controls & 0x0400 ) >> Ennumerations.BITS_SHIFT.BIT10 ); 
             comboBox29.SelectedIndex = ( ( A014Controls & 0x3000 ) >> Ennumerations.BITS_SHIFT.BIT12 ); 
-            comboBox31.SelectedIndex = ( ( A014Controls & 0x8000 ) >> Ennumerations.BITS_SHIFT.BIT14 ); 
+            comboBox31.SelectedIndex = ( ( A014Controls & 0x4000 ) >> Ennumerations.BITS_SHIFT.BIT14 ); 
 
             ResumeMonitor();
 
