@@ -8,14 +8,12 @@ using CFP.CFPWrapper.Ennumerations;
 
 namespace CFP.CFPWrapper
 {
-    public class HostBoard
+    public class HostBoard : PortLatches
     {
-        public const int PortCount = 9;
         public const ushort ModuleState = 0xA016;
 
         public static List<HostBoard> Boards = Attach();
 
-        public readonly byte[] Ports = new byte[PortCount];
         public readonly ushort[] Registers = new ushort[0x10000];
         public byte CurrentSense;
         public byte VendorIOMode;
@@ -40,21 +38,6 @@ namespace CFP.CFPWrapper
             for (ushort i = 0; i < count; i++)
                 boards.Add(new HostBoard(i));
             return boards;
-        }
-
-        public bool SetPort(int port, int value)
-        {
-            if (port < 0 || port >= PortCount)
-                return false;
-            Ports[port] = (byte)value;
-            return true;
-        }
-
-        public int GetPort(int port)
-        {
-            if (port < 0 || port >= PortCount)
-                return -1;
-            return Ports[port];
         }
 
         public int ReadMDIO(ushort deviceAddress, ushort register)

@@ -2,29 +2,13 @@
 // It keeps its port latches, a 64K-word EEPROM, PWM channels 1-3 and a temperature reading in 1/256 degrees C.
 namespace CFP.CFPWrapper
 {
-    public class LoopbackBoard
+    public class LoopbackBoard : PortLatches
     {
         public static LoopbackBoard Board = new LoopbackBoard();
 
-        public readonly byte[] Ports = new byte[HostBoard.PortCount];
         public readonly ushort[] EEPROM = new ushort[0x10000];
         public readonly byte[] PWM = new byte[3];
         public ushort Temperature;
-
-        public bool SetPort(int port, int value)
-        {
-            if (port < 0 || port >= Ports.Length)
-                return false;
-            Ports[port] = (byte)value;
-            return true;
-        }
-
-        public int GetPort(int port)
-        {
-            if (port < 0 || port >= Ports.Length)
-                return -1;
-            return Ports[port];
-        }
 
         public bool SetPWM(int channel, byte value)
         {
