@@ -214,7 +214,7 @@ namespace CFP
 
             comboBox1.SelectedIndex  = ( ( A011Controls & 0x0001 ) >> Ennumerations.BITS_SHIFT.BIT0 ); 
             comboBox2.SelectedIndex  = ( ( A011Controls & 0x000E ) >> Ennumerations.BITS_SHIFT.BIT1 ); 
-            comboBox5.SelectedIndex  = ( ( A011Controls & 0x00E0 ) >> Ennumerations.BITS_SHIFT.BIT5 ); 
+            comboBox5.SelectedIndex  = Array.IndexOf(new int[] { 0, 2, 4, 5, 6, 7 }, ( A011Controls & 0x00E0 ) >> Ennumerations.BITS_SHIFT.BIT5); 
             comboBox7.SelectedIndex  = ( ( A011Controls & 0x0100 ) >> Ennumerations.BITS_SHIFT.BIT8 ); 
             comboBox8.SelectedIndex  = ( ( A011Controls & 0x0200 ) >> Ennumerations.BITS_SHIFT.BIT9 ); 
             comboBox9.SelectedIndex  = ( ( A011Controls & 0x0400 ) >> Ennumerations.BITS_SHIFT.BIT10 ); 
@@ -225,7 +225,7 @@ namespace CFP
             comboBox3.SelectedIndex  = ( ( A012Controls & 0x0001 ) >> Ennumerations.BITS_SHIFT.BIT0 ); 
             comboBox4.SelectedIndex  = ( ( A012Controls & 0x000E ) >> Ennumerations.BITS_SHIFT.BIT1 ); 
             comboBox6.SelectedIndex  = ( ( A012Controls & 0x0010 ) >> Ennumerations.BITS_SHIFT.BIT4 ); 
-            comboBox17.SelectedIndex = ( ( A012Controls & 0x00E0 ) >> Ennumerations.BITS_SHIFT.BIT5 ); 
+            comboBox17.SelectedIndex = Array.IndexOf(new int[] { 0, 2, 4, 5, 6, 7 }, ( A012Controls & 0x00E0 ) >> Ennumerations.BITS_SHIFT.BIT5); 
             comboBox19.SelectedIndex = ( ( A012Controls & 0x0100 ) >> Ennumerations.BITS_SHIFT.BIT8 ); 
             comboBox12.SelectedIndex = ( ( A012Controls & 0x0200 ) >> Ennumerations.BITS_SHIFT.BIT9 ); 
             comboBox20.SelectedIndex = ( ( A012Controls & 0x0400 ) >> Ennumerations.BITS_SHIFT.BIT10 ); 
@@ -251,10 +251,10 @@ namespace CFP
             checkBoxTX_DIS_31.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT5);
             checkBoxTX_DIS_32.IsChecked = msaManager.IsBitSet16(A013Controls, Ennumerations.BITS.BIT4);
 
-            comboBox25.SelectedIndex = ( ( A014Controls & 0x0060 ) >> Ennumerations.BITS_SHIFT.BIT5 );
+            comboBox25.SelectedIndex = Array.IndexOf(new int[] { 0, 1, 2, 4, 6 }, ( A014Controls & 0x0070 ) >> Ennumerations.BITS_SHIFT.BIT4);
             comboBox27.SelectedIndex = ( ( A014Controls & 0x0080 ) >> Ennumerations.BITS_SHIFT.BIT7 ); 
             comboBox28.SelectedIndex = ( ( A014Controls & 0x0400 ) >> Ennumerations.BITS_SHIFT.BIT10 ); 
-            comboBox29.SelectedIndex = ( ( A014Controls & 0x3000 ) >> Ennumerations.BITS_SHIFT.BIT12 ); 
+            comboBox29.SelectedIndex = Array.IndexOf(new int[] { 0, 1, 2, 4, 6 }, ( A014Controls & 0x3800 ) >> Ennumerations.BITS_SHIFT.BIT11); 
             comboBox31.SelectedIndex = ( ( A014Controls & 0x4000 ) >> Ennumerations.BITS_SHIFT.BIT14 ); 
 
             ResumeMonitor();
