@@ -1263,11 +1263,11 @@ namespace CFP.MSA
         /// Function that selects triggers for PRG_ALRM inside A008 - A00A
         /// </summary>
         /// <param name="PinNum">1 to 3 that represents different PRG_CNTL</param>
-        /// <param name="HexfuncNum">0 to 8 that represents different triggers for A008 - A00A</param>
+        /// <param name="HexfuncNum">0 to 9 that represents different triggers for A008 - A00A</param>
         /// <returns></returns>
         public bool PRG_ALRMSourceSelect(int PinNum, int HexfuncNum)
         {
-            if (HexfuncNum < 0 | HexfuncNum > 8) return false;
+            if (HexfuncNum < 0 | HexfuncNum > 9) return false;
             if (PinNum < 1 | PinNum > 3) return false;
 
             switch (PinNum)
