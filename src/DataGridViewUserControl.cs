@@ -12,6 +12,8 @@ namespace CFP
         public DataGridViewUserControl()
         {
             dataGridView.Dock = DockStyle.Fill;
+            dataGridView.AllowUserToAddRows = false;
+            dataGridView.AllowUserToDeleteRows = false;
             Controls.Add(dataGridView);
         }
 
