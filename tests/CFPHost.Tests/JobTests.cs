@@ -24,6 +24,8 @@ namespace CFPHost.Tests
         public JobTests()
         {
             Environment.SetEnvironmentVariable("CFP_HOST_BOARDS", null);
+            Environment.SetEnvironmentVariable("CFP_HOST_CURRENT", null);
+            Environment.SetEnvironmentVariable("CFP_LB_TEMPERATURE", null);
             HostBoard.Boards = HostBoard.Attach();
             LoopbackBoard.Board = new LoopbackBoard();
             sw = new StreamWriter(log, Encoding.ASCII);
@@ -88,6 +90,7 @@ namespace CFPHost.Tests
             Assert.True(msa.GLB_ALRM());
             Assert.True(msa.TX_DIS(false));
             Assert.Equal(32, msa.ReadMDIO("A016"));
+            Assert.Equal(32, msa.ReadMDIO("B016"));
 
             Board.Ports[1] |= 0x01;
             Assert.False(msa.IsModulePresent());
@@ -209,8 +212,14 @@ namespace CFPHost.Tests
             Assert.Equal(0xE7, msa.GetPort(4));
             Assert.True(msa.MOD_LOPWR(true));
             Assert.Equal(0xF7, msa.GetPort(4));
+            // button15 reads the module's view of MOD_LOPWR in bit 4 and of TX_DIS in bit 5
+            ushort states = 0;
+            Assert.True(msa.ReadMDIORegister("A010", ref states));
+            Assert.Equal(0x0010, states);
             Assert.True(msa.TX_DIS(true));
             Assert.Equal(0xFF, msa.GetPort(4));
+            Assert.True(msa.ReadMDIORegister("B010", ref states));
+            Assert.Equal(0x0030, states);
             Assert.True(msa.MOD_RSTn(true));
             Assert.True(msa.MOD_LOPWR(false));
             Assert.True(msa.TX_DIS(false));
@@ -257,11 +266,11 @@ namespace CFPHost.Tests
             Assert.True(msa.PRG_CNTLFunctionSelect(1, 2));
             Assert.True(msa.PRG_CNTLFunctionSelect(2, 3));
             Assert.True(msa.PRG_CNTLFunctionSelect(3, 1));
-            Assert.True(msa.PRG_ALRMSourceSelect(1, 8));
+            Assert.True(msa.PRG_ALRMSourceSelect(1, 9));
             Assert.True(msa.PRG_ALRMSourceSelect(2, 5));
             Assert.True(msa.PRG_ALRMSourceSelect(3, 0));
             Assert.True(msa.OperatingModeSelect(2));
-            Assert.Equal(new[] { 1, 3, 2, 0, 5, 8, 2 },
+            Assert.Equal(new[] { 1, 3, 2, 0, 5, 9, 2 },
                 new[] { msa.ReadMDIO(0xA005), msa.ReadMDIO(0xA006), msa.ReadMDIO(0xA007), msa.ReadMDIO(0xA008), msa.ReadMDIO(0xA009), msa.ReadMDIO(0xA00A), msa.ReadMDIO(0xA00B) });
 
             Assert.False(msa.PRG_CNTLFunctionSelect(4, 0));
@@ -270,7 +279,7 @@ namespace CFPHost.Tests
             Assert.False(msa.PRG_ALRMSourceSelect(1, 10));
             Assert.False(msa.OperatingModeSelect(4));
             Assert.Equal(2, msa.ReadMDIO(0xA007));
-            Assert.Equal(8, msa.ReadMDIO(0xA00A));
+            Assert.Equal(9, msa.ReadMDIO(0xA00A));
             Assert.Equal(2, msa.ReadMDIO(0xA00B));
         }
 
@@ -313,9 +322,10 @@ namespace CFPHost.Tests
                 Assert.Equal(0x1100 + range, msa.ReadMDIO(firstRegisters[range] + 127));
             }
 
-            msa.WriteMDIO(0xA010, 0x0012);
+            msa.WriteMDIO(0xA010, 0x0003);
             Assert.True(msa.SoftModuleReset());
-            Assert.Equal(0x8012, msa.ReadMDIO(0xA010));
+            // bit 5 is the TX_DIS pin that Initialize leaves asserted
+            Assert.Equal(0x8023, msa.ReadMDIO(0xA010));
         }
 
         [Fact]
@@ -350,6 +360,8 @@ namespace CFPHost.Tests
         [Fact]
         public void Loopback_RoundTripsPortsEepromPwmAndTemperatureOnlyWhileConnected()
         {
+            Environment.SetEnvironmentVariable("CFP_LB_TEMPERATURE", "31");
+            LoopbackBoard.Board = new LoopbackBoard();
             LB_ConnectionManager lb = new LB_ConnectionManager(0);
             ushort value = 0;
             Assert.False(lb.IsConnected());
@@ -372,7 +384,6 @@ namespace CFPHost.Tests
             Assert.True(lb.Set_PWM_x(3, 200));
             Assert.Equal(200, LoopbackBoard.Board.PWM[2]);
             Assert.False(lb.Set_PWM_x(4, 1));
-            LoopbackBoard.Board.Temperature = 31 * 256 + 128;
             Assert.True(lb.Get_Temp(ref value));
             Assert.Equal(31, value / 256);
 
@@ -405,7 +416,8 @@ namespace CFPHost.Tests
         [Fact]
         public void CurrentMonitor_GivesTheBoardByteAndZeroWhenNotConnected()
         {
-            Board.CurrentSense = 128;
+            Environment.SetEnvironmentVariable("CFP_HOST_CURRENT", "128");
+            HostBoard.Boards = HostBoard.Attach();
             Assert.Equal(0, msa.Current_Monitor());
             Initialize();
             Assert.Equal(128, msa.Current_Monitor());
