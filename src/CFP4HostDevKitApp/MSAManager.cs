@@ -239,7 +239,7 @@ namespace CFP.MSA
             }
             else
             {
-                address = Convert.ToInt32(textEntry);
+                if (!Int32.TryParse(textEntry, out address)) return false;
                 if (address < 0 || address > 255)
                 {
                     return false;

@@ -30,8 +30,10 @@ namespace CFPHost.Tests
         [Fact]
         public void VerifyAddress_AcceptsOnlyZeroTo255()
         {
-            string empty = "", low = "-1", high = "256", first = "0", last = "255";
+            string empty = "", low = "-1", high = "256", first = "0", last = "255", word = "1A", huge = "99999999999";
             Assert.False(msa.VerifyAddress(ref empty));
+            Assert.False(msa.VerifyAddress(ref word));
+            Assert.False(msa.VerifyAddress(ref huge));
             Assert.False(msa.VerifyAddress(ref low));
             Assert.False(msa.VerifyAddress(ref high));
             Assert.True(msa.VerifyAddress(ref first));
