@@ -604,7 +604,10 @@ namespace CFP
         private void ellipse14_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A241", BITS.BIT8, ref ellipse14);
+            if (!isACO)
+                msaManager.EnableRegisterCheckbox("A241", BITS.BIT8, ref ellipse14);
+            else
+                msaManager.EnableRegisterCheckbox("B1E1", BITS.BIT8, ref ellipse14);
             ResumeMonitor();
 
         }
@@ -612,7 +615,10 @@ namespace CFP
         private void ellipse16_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A242", BITS.BIT8, ref ellipse16);
+            if (!isACO)
+                msaManager.EnableRegisterCheckbox("A242", BITS.BIT8, ref ellipse16);
+            else
+                msaManager.EnableRegisterCheckbox("B1E2", BITS.BIT8, ref ellipse16);
             ResumeMonitor();
 
         }
@@ -620,7 +626,10 @@ namespace CFP
         private void ellipse18_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            msaManager.EnableRegisterCheckbox("A243", BITS.BIT8, ref ellipse18);
+            if (!isACO)
+                msaManager.EnableRegisterCheckbox("A243", BITS.BIT8, ref ellipse18);
+            else
+                msaManager.EnableRegisterCheckbox("B1E3", BITS.BIT8, ref ellipse18);
             ResumeMonitor();
         }
 
