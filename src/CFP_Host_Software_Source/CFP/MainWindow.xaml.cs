@@ -36,19 +36,24 @@ namespace CFP
                 t2 = (UInt16)(Double.Parse(textBox55.Text) * 2000);
                 t3 = (UInt16)(Double.Parse(textBox57.Text) * 2000);
                 PauseMonitor();
-                msaManager.WriteMDIO("80A8", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80A9", (UInt16)((r & ((UInt16)0x00FF))));
+                try
+                {
+                    msaManager.WriteMDIO("80A8", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80A9", (UInt16)((r & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80AA", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80AB", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80AA", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80AB", (UInt16)((t2 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80AC", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80AD", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80AC", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80AD", (UInt16)((t3 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80AE", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80AF", (UInt16)((t1 & ((UInt16)0x00FF))));
-
-                ResumeMonitor();
+                    msaManager.WriteMDIO("80AE", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80AF", (UInt16)((t1 & ((UInt16)0x00FF))));
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
@@ -117,19 +122,24 @@ namespace CFP
                 t2 = (UInt16)(Double.Parse(textBox59.Text) * 10000);
                 t3 = (UInt16)(Double.Parse(textBox61.Text) * 10000);
                 PauseMonitor();
-                msaManager.WriteMDIO("80B0", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80B1", (UInt16)((r & ((UInt16)0x00FF))));
+                try
+                {
+                    msaManager.WriteMDIO("80B0", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80B1", (UInt16)((r & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80B2", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80B3", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B2", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80B3", (UInt16)((t2 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80B4", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80B5", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B4", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80B5", (UInt16)((t3 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80B6", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80B7", (UInt16)((t1 & ((UInt16)0x00FF))));
-
-                ResumeMonitor();
+                    msaManager.WriteMDIO("80B6", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80B7", (UInt16)((t1 & ((UInt16)0x00FF))));
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
@@ -195,19 +205,24 @@ namespace CFP
                 t2 = (UInt16)(Double.Parse(textBox63.Text) * 256);
                 t3 = (UInt16)(Double.Parse(textBox65.Text) * 256);
                 PauseMonitor();
-                msaManager.WriteMDIO("80B8", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80B9", (UInt16)((r & ((UInt16)0x00FF))));
+                try
+                {
+                    msaManager.WriteMDIO("80B8", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80B9", (UInt16)((r & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80BA", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80BB", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80BA", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80BB", (UInt16)((t2 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80BC", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80BD", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80BC", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80BD", (UInt16)((t3 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80BE", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80BF", (UInt16)((t1 & ((UInt16)0x00FF))));
-
-                ResumeMonitor();
+                    msaManager.WriteMDIO("80BE", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80BF", (UInt16)((t1 & ((UInt16)0x00FF))));
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
@@ -274,19 +289,24 @@ namespace CFP
                 t2 = (UInt16)(Double.Parse(textBox67.Text) * 10000);
                 t3 = (UInt16)(Double.Parse(textBox69.Text) * 10000);
                 PauseMonitor();
-                msaManager.WriteMDIO("80C0", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80C1", (UInt16)((r & ((UInt16)0x00FF))));
+                try
+                {
+                    msaManager.WriteMDIO("80C0", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80C1", (UInt16)((r & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80C2", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80C3", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80C2", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80C3", (UInt16)((t2 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80C4", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80C5", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80C4", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80C5", (UInt16)((t3 & ((UInt16)0x00FF))));
 
-                msaManager.WriteMDIO("80C6", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                msaManager.WriteMDIO("80C7", (UInt16)((t1 & ((UInt16)0x00FF))));
-
-                ResumeMonitor();
+                    msaManager.WriteMDIO("80C6", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
+                    msaManager.WriteMDIO("80C7", (UInt16)((t1 & ((UInt16)0x00FF))));
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
@@ -563,9 +583,15 @@ namespace CFP
                 if (msaManager.IsConnected())
                 {
                     PauseMonitor();
-                    msaManager.WriteMDIO("8400", (UInt16)0);
-                    textBox78.Text = "";
-                    ResumeMonitor();
+                    try
+                    {
+                        msaManager.WriteMDIO("8400", (UInt16)0);
+                        textBox78.Text = "";
+                    }
+                    finally
+                    {
+                        ResumeMonitor();
+                    }
                 }
 
             }
@@ -632,9 +658,15 @@ namespace CFP
                 if (msaManager.IsConnected())
                 {
                     PauseMonitor();
-                    msaManager.WriteMDIO("A004", (UInt16)0x20);
-                    System.Threading.Thread.Sleep(1500);
-                    ResumeMonitor();
+                    try
+                    {
+                        msaManager.WriteMDIO("A004", (UInt16)0x20);
+                        System.Threading.Thread.Sleep(1500);
+                    }
+                    finally
+                    {
+                        ResumeMonitor();
+                    }
                 }
 
             }

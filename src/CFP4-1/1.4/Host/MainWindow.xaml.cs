@@ -658,19 +658,25 @@ namespace CFP
                 th4 = (ushort)(Double.Parse(textBox43.Text) * 256);
                 th8 = (ushort)(Double.Parse(textBox45.Text) * 256);
                 PauseMonitor();
-                msaManager.WriteMDIO("8080", (ushort)((th2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8081", (ushort)(th2 & 0xFF));
-                msaManager.WriteMDIO("8410", th2);
-                msaManager.WriteMDIO("8082", (ushort)((th4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8083", (ushort)(th4 & 0xFF));
-                msaManager.WriteMDIO("8411", th4);
-                msaManager.WriteMDIO("8084", (ushort)((th8 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8085", (ushort)(th8 & 0xFF));
-                msaManager.WriteMDIO("8412", th8);
-                msaManager.WriteMDIO("8086", (ushort)((th5 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8087", (ushort)(th5 & 0xFF));
-                msaManager.WriteMDIO("8413", th5);
-                ResumeMonitor();
+                try
+                {
+                    msaManager.WriteMDIO("8080", (ushort)((th2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8081", (ushort)(th2 & 0xFF));
+                    msaManager.WriteMDIO("8410", th2);
+                    msaManager.WriteMDIO("8082", (ushort)((th4 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8083", (ushort)(th4 & 0xFF));
+                    msaManager.WriteMDIO("8411", th4);
+                    msaManager.WriteMDIO("8084", (ushort)((th8 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8085", (ushort)(th8 & 0xFF));
+                    msaManager.WriteMDIO("8412", th8);
+                    msaManager.WriteMDIO("8086", (ushort)((th5 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8087", (ushort)(th5 & 0xFF));
+                    msaManager.WriteMDIO("8413", th5);
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
@@ -730,15 +736,21 @@ namespace CFP
                 temp4 = (ushort)(Double.Parse(textBox47.Text) * 10);
                 temp8 = (ushort)(Double.Parse(textBox49.Text) * 10);
                 PauseMonitor();
-                msaManager.WriteMDIO("8088", (ushort)((temp2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8089", (ushort)(temp2 & 0xFF));
-                msaManager.WriteMDIO("808A", (ushort)((temp4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("808B", (ushort)(temp4 & 0xFF));
-                msaManager.WriteMDIO("808C", (ushort)((temp8 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("808D", (ushort)(temp8 & 0xFF));
-                msaManager.WriteMDIO("808E", (ushort)((temp5 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("808F", (ushort)(temp5 & 0xFF));
-                ResumeMonitor();
+                try
+                {
+                    msaManager.WriteMDIO("8088", (ushort)((temp2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8089", (ushort)(temp2 & 0xFF));
+                    msaManager.WriteMDIO("808A", (ushort)((temp4 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("808B", (ushort)(temp4 & 0xFF));
+                    msaManager.WriteMDIO("808C", (ushort)((temp8 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("808D", (ushort)(temp8 & 0xFF));
+                    msaManager.WriteMDIO("808E", (ushort)((temp5 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("808F", (ushort)(temp5 & 0xFF));
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
@@ -799,15 +811,21 @@ namespace CFP
                 vcc4 = (ushort)(Double.Parse(textBox51.Text) * 2000);
                 vcc8 = (ushort)(Double.Parse(textBox53.Text) * 2000);
                 PauseMonitor();
-                msaManager.WriteMDIO("8090", (ushort)((vcc2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8091", (ushort)(vcc2 & 0xFF));
-                msaManager.WriteMDIO("8092", (ushort)((vcc4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8093", (ushort)(vcc4 & 0xFF));
-                msaManager.WriteMDIO("8094", (ushort)((vcc8 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8095", (ushort)(vcc8 & 0xFF));
-                msaManager.WriteMDIO("8096", (ushort)((vcc5 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8097", (ushort)(vcc5 & 0xFF));
-                ResumeMonitor();
+                try
+                {
+                    msaManager.WriteMDIO("8090", (ushort)((vcc2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8091", (ushort)(vcc2 & 0xFF));
+                    msaManager.WriteMDIO("8092", (ushort)((vcc4 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8093", (ushort)(vcc4 & 0xFF));
+                    msaManager.WriteMDIO("8094", (ushort)((vcc8 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8095", (ushort)(vcc8 & 0xFF));
+                    msaManager.WriteMDIO("8096", (ushort)((vcc5 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("8097", (ushort)(vcc5 & 0xFF));
+                }
+                finally
+                {
+                    ResumeMonitor();
+                }
             }
             catch
             {
