@@ -228,37 +228,53 @@ namespace CFP
 
         private void button10_Click(object sender, RoutedEventArgs e)
         {
-            PauseMonitor();
-            int iIndex = cbo_test_PortAddress.SelectedIndex;
-            int value = Int32.Parse(txt_test_PortVCalue.Text, System.Globalization.NumberStyles.HexNumber);
-            msaManager.SetPort(iIndex, value);
+            try
+            {
+                PauseMonitor();
+                int iIndex = cbo_test_PortAddress.SelectedIndex;
+                int value = Int32.Parse(txt_test_PortVCalue.Text, System.Globalization.NumberStyles.HexNumber);
+                msaManager.SetPort(iIndex, value);
 
-            ResumeMonitor();
+                ResumeMonitor();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "CFP8", MessageBoxButton.OK, MessageBoxImage.Error);
+                ResumeMonitor();
+            }
         }
 
 
         private void button11_Click(object sender, RoutedEventArgs e)
         {
-
-            PauseMonitor();
-
-            if (!msaManager.IsConnected())
-                MessageBox.Show("No Connection");
-            else
+            try
             {
-                int NPN = Int32.Parse(txt_MDIO_PortAddress.Text, System.Globalization.NumberStyles.HexNumber);
-                if (msaManager.SetPort(6, NPN << 1) == false)
-                {
-                    txt_MDIO_PortAddress.Background = Brushes.Red;
-                }
+
+                PauseMonitor();
+
+                if (!msaManager.IsConnected())
+                    MessageBox.Show("No Connection");
                 else
                 {
-                    txt_MDIO_PortAddress.Background = Brushes.LimeGreen;
+                    int NPN = Int32.Parse(txt_MDIO_PortAddress.Text, System.Globalization.NumberStyles.HexNumber);
+                    if (msaManager.SetPort(6, NPN << 1) == false)
+                    {
+                        txt_MDIO_PortAddress.Background = Brushes.Red;
+                    }
+                    else
+                    {
+                        txt_MDIO_PortAddress.Background = Brushes.LimeGreen;
+                    }
                 }
-            }
             
             
                 ResumeMonitor();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "CFP8", MessageBoxButton.OK, MessageBoxImage.Error);
+                ResumeMonitor();
+            }
         }
 
         private void button12_Click(object sender, RoutedEventArgs e)
