@@ -45,7 +45,7 @@ namespace CFP
         private DataGridViewUserControl dgv_MemoryContent_LB = new DataGridViewUserControl();
 
         public int GlbChecksum = 0;
-        public int GlbChecksumMary = 0;
+        public int GlbChecksumSerialNumber = 0;
 
         #endregion
 
@@ -78,7 +78,7 @@ namespace CFP
             Ellipse_Disabled = new RadialGradientBrush(Colors.Transparent, Colors.LightGray);
 
             NetworkAlarmWarning = new ushort[16];
-            NetwrokFaultStatus = new ushort[16];
+            NetworkFaultStatus = new ushort[16];
 
             FlagParameters = new object[2];
             ValParameters = new object[2];

@@ -33,7 +33,7 @@ namespace CFP
 		object[] ValParameters;
 		// flags
 		ushort[] NetworkAlarmWarning;
-		ushort[] NetwrokFaultStatus;
+		ushort[] NetworkFaultStatus;
 
 		// values
 		// 2Byte
@@ -66,7 +66,7 @@ namespace CFP
 
 
 		//Thermal Control
-		int tempchi;
+		int mdioWriteStatus;
 
 		int[] BiasValue;
 

@@ -331,11 +331,11 @@ namespace CFP
                     System.Globalization.NumberStyles.HexNumber),
                     (UInt16)UInt16.Parse(msaManager.HexString(txt_MDIO_RegA.Text), System.Globalization.NumberStyles.HexNumber),
                     UInt16.Parse(txt_MDIO_Data.Text, System.Globalization.NumberStyles.HexNumber))))
-                    tempchi = 0;
+                    mdioWriteStatus = 0;
 
                 else
                 {
-                    tempchi = 1;
+                    mdioWriteStatus = 1;
                 }
                     
 

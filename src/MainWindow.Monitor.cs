@@ -38,7 +38,7 @@ namespace CFP
             {
               ShowNetworkLaneAlarms();
             }
-            if (msaManager.ReadNetworkLaneFaultStatusRegisters(ref NetwrokFaultStatus))
+            if (msaManager.ReadNetworkLaneFaultStatusRegisters(ref NetworkFaultStatus))
             {
               ShowNetworkLaneFaults();
             }
@@ -150,7 +150,7 @@ namespace CFP
             {
               ShowNetworkLaneAlarms();
             }
-            if (msaManager.ReadNetworkLaneFaultStatusRegistersB1A(ref NetwrokFaultStatus))
+            if (msaManager.ReadNetworkLaneFaultStatusRegistersB1A(ref NetworkFaultStatus))
             {
               ShowNetworkLaneFaults();
             }
@@ -279,13 +279,13 @@ namespace CFP
     private void ShowLaneFaults(int lane, ref Ellipse rxLol, ref Ellipse rxLos, ref Ellipse txLol, ref Ellipse txLosf,
       ref Ellipse apdFault, ref Ellipse wuf, ref Ellipse tecFault)
     {
-      FlagAsserted(ref rxLol, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT3));
-      FlagAsserted(ref rxLos, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT4));
-      FlagAsserted(ref txLol, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT6));
-      FlagAsserted(ref txLosf, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT7));
-      FlagAsserted(ref apdFault, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT13));
-      FlagAsserted(ref wuf, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT14));
-      FlagAsserted(ref tecFault, msaManager.IsBitSet16(NetwrokFaultStatus[lane], BITS.BIT15));
+      FlagAsserted(ref rxLol, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT3));
+      FlagAsserted(ref rxLos, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT4));
+      FlagAsserted(ref txLol, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT6));
+      FlagAsserted(ref txLosf, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT7));
+      FlagAsserted(ref apdFault, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT13));
+      FlagAsserted(ref wuf, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT14));
+      FlagAsserted(ref tecFault, msaManager.IsBitSet16(NetworkFaultStatus[lane], BITS.BIT15));
     }
 
     private void ShowModuleAlarms()

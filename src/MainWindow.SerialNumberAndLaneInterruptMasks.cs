@@ -160,10 +160,10 @@ namespace CFP
                         // calculate checksum
                         for (int i = 0; i < 127; i++)
                             crc += vendor_data[i];
-                        this.GlbChecksumMary = (crc & 0xFF);
+                        this.GlbChecksumSerialNumber = (crc & 0xFF);
 
                         Thread.Sleep(50);
-                        if (this.msaManager.WriteMDIO("807F", (ushort)this.GlbChecksumMary))
+                        if (this.msaManager.WriteMDIO("807F", (ushort)this.GlbChecksumSerialNumber))
                         {
 
                         }
@@ -226,7 +226,7 @@ namespace CFP
 
                         int Crc_test;
                         Crc_test = this.msaManager.ReadMDIO("807F");
-                        if (Crc_test == GlbChecksumMary) MessageBox.Show("Module programmed successfully");
+                        if (Crc_test == GlbChecksumSerialNumber) MessageBox.Show("Module programmed successfully");
                         else
                         {
                             MessageBox.Show("Module not programmed");

@@ -888,11 +888,11 @@ namespace CFP.MSA
         /// <summary>
         /// Read the bias from the register addres for -Y B320 - B32F
         /// </summary>
-        /// <param name="b">Array with the 16 positive bias values. B32F</param>
+        /// <param name="A2DBias">Array with the 16 positive bias values. B32F</param>
         /// <returns></returns>
-        public bool B32TxBias(ref int[] b)
+        public bool B32TxBias(ref int[] A2DBias)
         {
-            b = new int[16];
+            A2DBias = new int[16];
 
             for (int i = 0; i <= 15; i++)
             {
@@ -901,7 +901,7 @@ namespace CFP.MSA
 
                 if (tempInt == -1) return false; //detect if stuff is failing here
 
-                b[i] = tempInt * 2;
+                A2DBias[i] = tempInt * 2;
             }
 
             return true;
