@@ -252,10 +252,10 @@ namespace CFP
                 }
                 ID_MediaType.Text = strValue;
 
-                strValue = ((float)BaseID[11] *0.2).ToString()+" Gbps";
+                strValue = (BaseID[11] * 0.2).ToString()+" Gbps";
                 ID_MaxNetLaneBR.Text = strValue;
 
-                strValue = ((float)BaseID[12] * 0.2).ToString() + " Gbps";
+                strValue = (BaseID[12] * 0.2).ToString() + " Gbps";
                 ID_MaxHostLaneBR.Text = strValue;
 
                 strValue = BaseID[13].ToString() + " Km";
@@ -272,12 +272,12 @@ namespace CFP
                 
                 bitPos = BaseID[18] << 8;
                 bitPos |= BaseID[19];
-                strValue = ((float)bitPos * 0.025).ToString() + " nm";
+                strValue = (bitPos * 0.025).ToString() + " nm";
                 ID_MinWavelengthPerFiber.Text = strValue;
 
                 bitPos = BaseID[20] << 8;
                 bitPos |= BaseID[21];
-                strValue = ((float)bitPos * 0.025).ToString() + " nm";
+                strValue = (bitPos * 0.025).ToString() + " nm";
                 ID_MaxWavelengthPerFiber.Text = strValue;
 
                 bitPos = BaseID[22] << 8;

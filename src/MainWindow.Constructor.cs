@@ -231,7 +231,7 @@ namespace CFP
             mainInitialized = true;
 
             Current1 = msaManager.Current_Monitor();
-            Current = (float)(Current1 * MaxCurrent / 255f);
+            Current = Current1 * MaxCurrent / 255f;
             ValMeasurement(txt_Current, Current.ToString("N2") + " A");
 
             System.Threading.Thread monitor = new System.Threading.Thread(() =>

@@ -7,6 +7,7 @@ using System.Windows.Media;
 using IO = System.IO;
 using Threading = System.Threading;
 using System.Windows.Threading;
+using CFP.MSA.Ennumerations;
 
 namespace CFP
 {
@@ -87,20 +88,20 @@ namespace CFP
                     msaManager.SetPort(3, 0);
                     if (!msaManager.IsModulePresent())
                     {   
-                        ChangeStatus(ref elps_ModuleFound, 2);
-                        ChangeStatus(ref elps_ModuleNotFound, 0);
-                        ChangeStatus(ref elps_OK, 2);
-                        ChangeStatus(ref elps_Warning, 2);
+                        ChangeStatus(ref elps_ModuleFound, (int)DataStatus.NotDetermined);
+                        ChangeStatus(ref elps_ModuleNotFound, (int)DataStatus.Negative);
+                        ChangeStatus(ref elps_OK, (int)DataStatus.NotDetermined);
+                        ChangeStatus(ref elps_Warning, (int)DataStatus.NotDetermined);
                         lb_DisplayStatus.Items.Insert(0, "Module Not Found");
                         initialized = false;
                         btn_Initialize.IsEnabled = true;
                     }
                     else
                     {
-                        ChangeStatus(ref elps_ModuleFound, 1);
-                        ChangeStatus(ref elps_ModuleNotFound, 2);
-                        ChangeStatus(ref elps_OK, 1);
-                        ChangeStatus(ref elps_Warning, 2);
+                        ChangeStatus(ref elps_ModuleFound, (int)DataStatus.Positive);
+                        ChangeStatus(ref elps_ModuleNotFound, (int)DataStatus.NotDetermined);
+                        ChangeStatus(ref elps_OK, (int)DataStatus.Positive);
+                        ChangeStatus(ref elps_Warning, (int)DataStatus.NotDetermined);
                         lb_DisplayStatus.Items.Insert(0, "Module Found");
         				
                         //Reset CFP
@@ -148,10 +149,10 @@ namespace CFP
                 else
                 {
                     initialized = false;
-                    ChangeStatus(ref elps_Warning, 0);
-                    ChangeStatus(ref elps_ModuleFound, 2);
-                    ChangeStatus(ref elps_ModuleNotFound, 2);
-                    ChangeStatus(ref elps_OK, 2);
+                    ChangeStatus(ref elps_Warning, (int)DataStatus.Negative);
+                    ChangeStatus(ref elps_ModuleFound, (int)DataStatus.NotDetermined);
+                    ChangeStatus(ref elps_ModuleNotFound, (int)DataStatus.NotDetermined);
+                    ChangeStatus(ref elps_OK, (int)DataStatus.NotDetermined);
                     btn_Initialize.IsEnabled = true;
                 }
             }
@@ -167,10 +168,10 @@ namespace CFP
 					lb_DisplayStatus.Items.Clear();
 					lb_DisplayStatus.Items.Insert(0, "Disconnected");
 					initialized = false;
-                    ChangeStatus(ref elps_ModuleFound, 2);
-                    ChangeStatus(ref elps_ModuleNotFound, 2);
-                    ChangeStatus(ref elps_OK, 2);
-                    ChangeStatus(ref elps_Warning, 2);
+                    ChangeStatus(ref elps_ModuleFound, (int)DataStatus.NotDetermined);
+                    ChangeStatus(ref elps_ModuleNotFound, (int)DataStatus.NotDetermined);
+                    ChangeStatus(ref elps_OK, (int)DataStatus.NotDetermined);
+                    ChangeStatus(ref elps_Warning, (int)DataStatus.NotDetermined);
 				}
                 catch
 				{
@@ -290,12 +291,9 @@ namespace CFP
                 }
 
 
-                int value = 0;
-
-
-                value = msaManager.ReadMDIO(
-                    (ushort)byte.Parse(msaManager.HexString(txt_MDIO_DA.Text), System.Globalization.NumberStyles.HexNumber),
-                    (ushort)ushort.Parse(msaManager.HexString(txt_MDIO_RegA.Text), System.Globalization.NumberStyles.HexNumber));
+                int value = msaManager.ReadMDIO(
+                    byte.Parse(msaManager.HexString(txt_MDIO_DA.Text), System.Globalization.NumberStyles.HexNumber),
+                    ushort.Parse(msaManager.HexString(txt_MDIO_RegA.Text), System.Globalization.NumberStyles.HexNumber));
                 if (value == -1)
                 {
                     MessageBox.Show("Getting register data through MDIO was unsuccessful");
@@ -327,9 +325,9 @@ namespace CFP
                     return;
                 }
 
-                if (!(msaManager.WriteMDIO((ushort)byte.Parse(msaManager.HexString(txt_MDIO_DA.Text),
+                if (!(msaManager.WriteMDIO(byte.Parse(msaManager.HexString(txt_MDIO_DA.Text),
                     System.Globalization.NumberStyles.HexNumber),
-                    (UInt16)UInt16.Parse(msaManager.HexString(txt_MDIO_RegA.Text), System.Globalization.NumberStyles.HexNumber),
+                    UInt16.Parse(msaManager.HexString(txt_MDIO_RegA.Text), System.Globalization.NumberStyles.HexNumber),
                     UInt16.Parse(txt_MDIO_Data.Text, System.Globalization.NumberStyles.HexNumber))))
                     mdioWriteStatus = 0;
 
@@ -355,9 +353,7 @@ namespace CFP
         {
             PauseMonitor();
 
-            int data = 0;
-
-            data = msaManager.GetPort(1);
+            int data = msaManager.GetPort(1);
             if (data == -1)
             {
                 MessageBox.Show("could not read CFP Status");
@@ -401,11 +397,9 @@ namespace CFP
             {
                 PauseMonitor();
 
-                int data = 0;
-                CheckBox btn = new CheckBox();
-                btn = (CheckBox)sender;
+                CheckBox btn = (CheckBox)sender;
 
-                data = msaManager.GetPort(4);
+                int data = msaManager.GetPort(4);
 				if (data == -1)
 				{
 					MessageBox.Show("could not read port E.");

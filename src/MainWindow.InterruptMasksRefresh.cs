@@ -17,7 +17,7 @@ namespace CFP
             ushort[] localIntData2 = new ushort[16];
             PauseMonitor();
 
-            ushort config_1, config3, rx3, rx1, rx2;
+            ushort config_1, rx3, rx1, rx2;
             if (!isACO)
             {
                 for (int mask = 0; mask < 16; mask++)

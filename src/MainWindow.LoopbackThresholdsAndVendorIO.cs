@@ -38,17 +38,17 @@ namespace CFP
                 PauseMonitor();
                 try
                 {
-                    msaManager.WriteMDIO("80A8", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80A9", (UInt16)((r & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80A8", (UInt16)((r & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80A9", (UInt16)(r & 0x00FF));
 
-                    msaManager.WriteMDIO("80AA", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80AB", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80AA", (UInt16)((t2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80AB", (UInt16)(t2 & 0x00FF));
 
-                    msaManager.WriteMDIO("80AC", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80AD", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80AC", (UInt16)((t3 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80AD", (UInt16)(t3 & 0x00FF));
 
-                    msaManager.WriteMDIO("80AE", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80AF", (UInt16)((t1 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80AE", (UInt16)((t1 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80AF", (UInt16)(t1 & 0x00FF));
                 }
                 finally
                 {
@@ -124,17 +124,17 @@ namespace CFP
                 PauseMonitor();
                 try
                 {
-                    msaManager.WriteMDIO("80B0", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80B1", (UInt16)((r & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B0", (UInt16)((r & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80B1", (UInt16)(r & 0x00FF));
 
-                    msaManager.WriteMDIO("80B2", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80B3", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B2", (UInt16)((t2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80B3", (UInt16)(t2 & 0x00FF));
 
-                    msaManager.WriteMDIO("80B4", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80B5", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B4", (UInt16)((t3 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80B5", (UInt16)(t3 & 0x00FF));
 
-                    msaManager.WriteMDIO("80B6", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80B7", (UInt16)((t1 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B6", (UInt16)((t1 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80B7", (UInt16)(t1 & 0x00FF));
                 }
                 finally
                 {
@@ -207,17 +207,17 @@ namespace CFP
                 PauseMonitor();
                 try
                 {
-                    msaManager.WriteMDIO("80B8", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80B9", (UInt16)((r & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80B8", (UInt16)((r & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80B9", (UInt16)(r & 0x00FF));
 
-                    msaManager.WriteMDIO("80BA", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80BB", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80BA", (UInt16)((t2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80BB", (UInt16)(t2 & 0x00FF));
 
-                    msaManager.WriteMDIO("80BC", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80BD", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80BC", (UInt16)((t3 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80BD", (UInt16)(t3 & 0x00FF));
 
-                    msaManager.WriteMDIO("80BE", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80BF", (UInt16)((t1 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80BE", (UInt16)((t1 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80BF", (UInt16)(t1 & 0x00FF));
                 }
                 finally
                 {
@@ -291,17 +291,17 @@ namespace CFP
                 PauseMonitor();
                 try
                 {
-                    msaManager.WriteMDIO("80C0", (UInt16)((r & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80C1", (UInt16)((r & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80C0", (UInt16)((r & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80C1", (UInt16)(r & 0x00FF));
 
-                    msaManager.WriteMDIO("80C2", (UInt16)((t2 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80C3", (UInt16)((t2 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80C2", (UInt16)((t2 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80C3", (UInt16)(t2 & 0x00FF));
 
-                    msaManager.WriteMDIO("80C4", (UInt16)((t3 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80C5", (UInt16)((t3 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80C4", (UInt16)((t3 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80C5", (UInt16)(t3 & 0x00FF));
 
-                    msaManager.WriteMDIO("80C6", (UInt16)((t1 & ((UInt16)0xFF00)) >> 8));
-                    msaManager.WriteMDIO("80C7", (UInt16)((t1 & ((UInt16)0x00FF))));
+                    msaManager.WriteMDIO("80C6", (UInt16)((t1 & 0xFF00) >> 8));
+                    msaManager.WriteMDIO("80C7", (UInt16)(t1 & 0x00FF));
                 }
                 finally
                 {
@@ -585,7 +585,7 @@ namespace CFP
                     PauseMonitor();
                     try
                     {
-                        msaManager.WriteMDIO("8400", (UInt16)0);
+                        msaManager.WriteMDIO("8400", 0);
                         textBox78.Text = "";
                     }
                     finally
@@ -606,8 +606,7 @@ namespace CFP
             if (LBConnection.IsConnected() == false)
                 return;
 
-            UInt16 i1Value = 0;
-            i1Value = LBConnection.EEPROM_Read1(0x8400);
+            UInt16 i1Value = LBConnection.EEPROM_Read1(0x8400);
             textBox79.Text = i1Value.ToString();
         }
 
@@ -617,7 +616,7 @@ namespace CFP
             {
                 if (LBConnection.IsConnected() == true)
                 {
-                    LBConnection.EEPROM_Write1(0x8400, (UInt16)0);
+                    LBConnection.EEPROM_Write1(0x8400, 0);
                     textBox79.Text = "";
                 }
             }
@@ -660,7 +659,7 @@ namespace CFP
                     PauseMonitor();
                     try
                     {
-                        msaManager.WriteMDIO("A004", (UInt16)0x20);
+                        msaManager.WriteMDIO("A004", 0x20);
                         System.Threading.Thread.Sleep(1500);
                     }
                     finally

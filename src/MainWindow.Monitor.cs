@@ -85,7 +85,7 @@ namespace CFP
             if (msaManager.MeasureModSOABiasCurrent(ref A2DModBias)) ValMeasurement(txt_ModuleSOABias, Convert.ToString(A2DModBias / 1000f) + " mA");
 
             Current1 = msaManager.Current_Monitor();
-            Current = (float)((float)Current1 * MaxCurrent / 255f);
+            Current = Current1 * MaxCurrent / 255f;
             ValMeasurement(txt_Current, Current.ToString("N2") + " A");
 
             Thread.Sleep(550);
@@ -192,7 +192,7 @@ namespace CFP
             if (msaManager.B031MeasuredModSOA(ref A2DModBias)) ValMeasurement(txt_ModuleSOABias, Convert.ToString(A2DModBias / 1000f) + " mA");
 
             Current1 = msaManager.Current_Monitor();
-            Current = (float)((float)Current1 * MaxCurrent / 255f);
+            Current = Current1 * MaxCurrent / 255f;
             ValMeasurement(txt_Current, Current.ToString("N2") + " A");
 
             Thread.Sleep(550);

@@ -119,7 +119,7 @@ namespace CFP
             int port;
 
 
-            if (tbox_serialNum.Text.ToString() == "")
+            if (tbox_serialNum.Text == "")
             {
                 MessageBox.Show("Please enter a number in the box");
             }
@@ -131,7 +131,7 @@ namespace CFP
 
                 if (this.tbox_serialNum.Text.Length <= 5 && 0 <= Int32.Parse(this.tbox_serialNum.Text) && Int32.Parse(this.tbox_serialNum.Text) < 100000)
                 {
-                    string text = this.tbox_serialNum.Text.ToString();
+                    string text = this.tbox_serialNum.Text;
                     length = text.Length;
                     System.Text.StringBuilder number = new System.Text.StringBuilder("00000");
                     int n = 5 - length;
@@ -144,8 +144,6 @@ namespace CFP
 
 
                     PauseMonitor();
-
-                    String yo = (asciiBytes[0].ToString("X"));
 
                     if (   this.msaManager.WriteMDIO(1, 0x804D, ushort.Parse((asciiBytes[0].ToString("X")), System.Globalization.NumberStyles.HexNumber))
                         && this.msaManager.WriteMDIO(1, 0x804E, ushort.Parse((asciiBytes[1].ToString("X")), System.Globalization.NumberStyles.HexNumber))
@@ -224,8 +222,7 @@ namespace CFP
 
                         Thread.Sleep(200);
 
-                        int Crc_test;
-                        Crc_test = this.msaManager.ReadMDIO("807F");
+                        int Crc_test = this.msaManager.ReadMDIO("807F");
                         if (Crc_test == GlbChecksumSerialNumber) MessageBox.Show("Module programmed successfully");
                         else
                         {

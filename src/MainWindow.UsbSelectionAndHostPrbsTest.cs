@@ -47,7 +47,7 @@ namespace CFP
 				}
 
 				PauseMonitor();
-				int p1 = 0; p1 = msaManager.GetPort(1);
+				int p1 = msaManager.GetPort(1);
 				if (p1 == -1) { MessageBox.Show( "could not read CFP Status" ); ResumeMonitor(); return; }
 
 				if (msaManager.IsBitSet(p1, BITS.BIT0)) this.chk_modAbs.IsChecked = true; 
@@ -119,10 +119,7 @@ namespace CFP
 		private void chk_modsel_Click(object sender, RoutedEventArgs e)
 		{
 			PauseMonitor();
-			int p3 = 0; CheckBox iChk = new CheckBox();
-			iChk = (CheckBox)sender; 
-
-			p3 = msaManager.GetPort(3);
+			int p3 = msaManager.GetPort(3);
 			if (p3 == -1) {	MessageBox.Show("could not read port D."); ResumeMonitor(); return; }
 
 			if(chk_modsel.IsChecked.Value) p3 |= 0x80;
