@@ -500,7 +500,7 @@ namespace CFP.MSA
                 counter++;
             }
 
-            if (counter == 300)
+            if (((byte)currentPortState & 0x20) == 0x20)
             {
                 if (autolog) sw.WriteLine("MSAManager - GLB_ALRM() - returned false after timing out");
                 return false;
@@ -587,6 +587,7 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("A010");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return false;
             MDIOSetBit(ref tempInt, Ennumerations.BITS.BIT15);
 
             if (WriteMDIO(DeviceAddress, tempRegister, (UInt16)tempInt))
@@ -1538,11 +1539,13 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("A014");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xC78F));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A014");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt | (0x4080));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1554,6 +1557,7 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("B014");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt | (0x4080));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1565,6 +1569,7 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("A014");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xbf7f));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1576,6 +1581,7 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("B014");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xbf7f));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1589,26 +1595,31 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("A015");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0x3FFF));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A011");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xCfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A011");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt | (0x4000));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A012");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xCfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A015");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xBfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1620,26 +1631,31 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("A015");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0x3FFF));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("B011");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xCfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("B011");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt | (0x4000));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("B012");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xCfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A015");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xBfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1651,11 +1667,13 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("A011");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xBfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("A012");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xBfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1667,11 +1685,13 @@ namespace CFP.MSA
         {
             tempRegister = (UInt16)StringIntoValue("B011");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xBfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
 
             tempRegister = (UInt16)StringIntoValue("B012");
             tempInt = ReadMDIO(DeviceAddress, tempRegister);
+            if (tempInt == -1) return;
             tempbyte = (ushort)(tempInt & (0xBfff));
             WriteMDIO(DeviceAddress, tempRegister, tempbyte);
         }
@@ -1679,10 +1699,12 @@ namespace CFP.MSA
         /// <summary>
         /// Retrieves the total bit count of the Network Lane
         /// </summary>
-        /// <returns>A double storing the total bit count</returns>
+        /// <returns>A double storing the total bit count, or -1 if the read failed</returns>
         public double NetworkLaneBitCount()
         {
-            Int16 data = (Int16)ReadMDIO("A038");
+            tempInt = ReadMDIO("A038");
+            if (tempInt == -1) return -1;
+            Int16 data = (Int16)tempInt;
 
             int m = data & (0x03ff);
             int E = data & (0xfc00);
@@ -1696,7 +1718,9 @@ namespace CFP.MSA
         /// <returns></returns>
         public double NetworkLaneBitCount_ACO()
         {
-            Int16 data = (Int16)ReadMDIO("B038");
+            tempInt = ReadMDIO("B038");
+            if (tempInt == -1) return -1;
+            Int16 data = (Int16)tempInt;
 
             int m = data & (0x03ff);
             int E = data & (0xfc00);
@@ -1710,7 +1734,9 @@ namespace CFP.MSA
         /// <returns></returns>
         public double HostLaneBitCount()
         {
-            Int16 data = (Int16)ReadMDIO("A039");
+            tempInt = ReadMDIO("A039");
+            if (tempInt == -1) return -1;
+            Int16 data = (Int16)tempInt;
 
             int m = data & (0x03ff);
             int E = data & (0xfc00);
@@ -1724,7 +1750,9 @@ namespace CFP.MSA
         /// <returns></returns>
         public double HostLaneBitCount_ACO()
         {
-            Int16 data = (Int16)ReadMDIO("B039");
+            tempInt = ReadMDIO("B039");
+            if (tempInt == -1) return -1;
+            Int16 data = (Int16)tempInt;
 
             int m = data & (0x03ff);
             int E = data & (0xfc00);
@@ -1739,7 +1767,9 @@ namespace CFP.MSA
         /// <returns></returns>
         public double NetworkLaneErrorCount(string reg)
         {
-            Int16 data = (Int16)ReadMDIO(reg);
+            tempInt = ReadMDIO(reg);
+            if (tempInt == -1) return -1;
+            Int16 data = (Int16)tempInt;
 
             int m = data & (0x03ff);
             int E = data & (0xfc00);
