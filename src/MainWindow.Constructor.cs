@@ -58,7 +58,7 @@ namespace CFP
             isDetectHWdone = false;
             deviceCount = 0;
             MaxCurrent = 3.58f;
-            fs = new FileStream("CFP4Log.log", FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+            fs = new FileStream("CFP4Log.log", FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
             sw = new StreamWriter(fs, System.Text.Encoding.ASCII);
             msaManager = new MSAManager(ref sw);
             msaManager.cn.lb_MainWindow = this.lb_DisplayStatus;

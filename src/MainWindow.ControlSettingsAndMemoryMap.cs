@@ -126,8 +126,8 @@ namespace CFP
         private void textBox70_TextChanged(object sender, TextChangedEventArgs e)
         {
             double WattValue;
-            double.TryParse(textBox70.Text, out WattValue);
-            slider1.Value = WattValue;
+            if (double.TryParse(textBox70.Text, out WattValue))
+                slider1.Value = WattValue;
         }
 
         private void b_SetPWM_Click(object sender, RoutedEventArgs e)
@@ -414,19 +414,26 @@ namespace CFP
                 {
                     sr = new StreamReader(dlg2.FileName);
                     this.Cursor = Cursors.Wait;
-                    sr.ReadLine();
-                    sr.ReadLine();
-                    sr.ReadLine();
-                    int DGVRowIndex = 0;
-                    for (int i = 0; i < 1152; i++)
+                    try
                     {
-                        string[] returnedString = sr.ReadLine().Split(',');
-                        dgv_MemoryContent.DataGridView[1, DGVRowIndex].Value = returnedString[1].Remove(0, 2);
-                        DGVRowIndex++;
+                        sr.ReadLine();
+                        sr.ReadLine();
+                        sr.ReadLine();
+                        int DGVRowIndex = 0;
+                        for (int i = 0; i < 1152; i++)
+                        {
+                            string[] returnedString = sr.ReadLine().Split(',');
+                            dgv_MemoryContent.DataGridView[1, DGVRowIndex].Value = returnedString[1].Remove(0, 2);
+                            DGVRowIndex++;
+                        }
                     }
-                    sr.Close();
-                    this.Cursor = Cursors.Arrow;
-                    ResumeMonitor();
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
+                    finally
+                    {
+                        sr.Close();
+                        this.Cursor = Cursors.Arrow;
+                        ResumeMonitor();
+                    }
                 }
             }
         }

@@ -329,7 +329,10 @@ namespace CFP
                     System.Globalization.NumberStyles.HexNumber),
                     UInt16.Parse(msaManager.HexString(txt_MDIO_RegA.Text), System.Globalization.NumberStyles.HexNumber),
                     UInt16.Parse(txt_MDIO_Data.Text, System.Globalization.NumberStyles.HexNumber))))
+                {
                     mdioWriteStatus = 0;
+                    MessageBox.Show("Setting register data through MDIO was unsuccessful");
+                }
 
                 else
                 {

@@ -65,29 +65,29 @@ namespace CFP
         private void textBox58_TextChanged(object sender, TextChangedEventArgs e)
         {
             Double d;
-            Double.TryParse(textBox58.Text, out d);
-            slider21.Value = d;
+            if (Double.TryParse(textBox58.Text, out d))
+                slider21.Value = d;
         }
 
         private void textBox59_TextChanged(object sender, TextChangedEventArgs e)
         {
             Double d;
-            Double.TryParse(textBox59.Text, out d);
-            slider22.Value = d;
+            if (Double.TryParse(textBox59.Text, out d))
+                slider22.Value = d;
         }
 
         private void textBox60_TextChanged(object sender, TextChangedEventArgs e)
         {
             Double d;
-            Double.TryParse(textBox60.Text, out d);
-            slider23.Value = d;
+            if (Double.TryParse(textBox60.Text, out d))
+                slider23.Value = d;
         }
 
         private void textBox61_TextChanged(object sender, TextChangedEventArgs e)
         {
             Double d;
-            Double.TryParse(textBox61.Text, out d);
-            slider24.Value = d;
+            if (Double.TryParse(textBox61.Text, out d))
+                slider24.Value = d;
         }
 
 
@@ -377,18 +377,23 @@ namespace CFP
             {
                 Int32 port = comboBox14.SelectedIndex;
                 Int32 value = Int32.Parse(textBox71.Text, NumberStyles.HexNumber);
-                LBConnection.SetPort(port, value);
+                if (LBConnection.SetPort(port, value) == false)
+                    MessageBox.Show("Could not Set Port.");
             }
-            catch { };
+            catch (Exception ex) { MessageBox.Show(ex.Message); };
         }
         private void button28_Click(object sender, RoutedEventArgs e)
         {
             if (LBConnection.IsConnected() == false)
                 return;
 
-            UInt16 i1Value = 0;
-            LBConnection.EEPROM_Read(UInt16.Parse(textBox73.Text, System.Globalization.NumberStyles.HexNumber), ref i1Value);
-            textBox74.Text = i1Value.ToString("X");
+            try
+            {
+                UInt16 i1Value = 0;
+                LBConnection.EEPROM_Read(UInt16.Parse(textBox73.Text, System.Globalization.NumberStyles.HexNumber), ref i1Value);
+                textBox74.Text = i1Value.ToString("X");
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void button29_Click(object sender, RoutedEventArgs e)
@@ -396,10 +401,14 @@ namespace CFP
             if (LBConnection.IsConnected() == false)
                 return;
 
-            if (LBConnection.EEPROM_Write(UInt16.Parse(textBox73.Text, System.Globalization.NumberStyles.HexNumber), UInt16.Parse(textBox74.Text, System.Globalization.NumberStyles.HexNumber)) == false)
-                MessageBox.Show("Setting EEPROM register was unsuccessful.");
-            else
-                MessageBox.Show("EEPROM Register Set");
+            try
+            {
+                if (LBConnection.EEPROM_Write(UInt16.Parse(textBox73.Text, System.Globalization.NumberStyles.HexNumber), UInt16.Parse(textBox74.Text, System.Globalization.NumberStyles.HexNumber)) == false)
+                    MessageBox.Show("Setting EEPROM register was unsuccessful.");
+                else
+                    MessageBox.Show("EEPROM Register Set");
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void slider4_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -503,7 +512,7 @@ namespace CFP
             {
                 return;
             }
-            fGrid = new FileStream(sfd.FileName.Replace(".csv", "") + ".csv", FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+            fGrid = new FileStream(sfd.FileName.Replace(".csv", "") + ".csv", FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
             sGrid = new StreamWriter(fGrid, System.Text.Encoding.ASCII);
             sGrid.WriteLine(DateTime.Now);
             {
@@ -542,21 +551,26 @@ namespace CFP
                 }
                 sr = new StreamReader(ofd.FileName);
                 Cursor = Cursors.Wait;
-
-                sr.ReadLine();
-                sr.ReadLine();
-                sr.ReadLine();
-                int value = 0;
-
-                for (int address = 0; address < 1280 - 128; address++)
+                try
                 {
-                    string[] s = sr.ReadLine().Split(',');
-                    dgv_MemoryContent_LB.DataGridView[1, value].Value = s[1].Remove(0, 2);
-                    value++;
-                }
+                    sr.ReadLine();
+                    sr.ReadLine();
+                    sr.ReadLine();
+                    int value = 0;
 
-                sr.Close();
-                Cursor = Cursors.Arrow;
+                    for (int address = 0; address < 1280 - 128; address++)
+                    {
+                        string[] s = sr.ReadLine().Split(',');
+                        dgv_MemoryContent_LB.DataGridView[1, value].Value = s[1].Remove(0, 2);
+                        value++;
+                    }
+                }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+                finally
+                {
+                    sr.Close();
+                    Cursor = Cursors.Arrow;
+                }
 
             }
         }
